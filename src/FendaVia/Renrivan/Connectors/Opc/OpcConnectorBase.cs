@@ -1,6 +1,5 @@
 using System.Runtime.Serialization;
 using FendaVia.Renrivan.Configuration;
-using FendaVia.Renrivan.Versioning;
 
 namespace FendaVia.Renrivan.Connectors.Opc;
 

@@ -2,7 +2,6 @@ using System.Runtime.Serialization;
 using FendaVia.Renrivan.Configuration;
 using FendaVia.Renrivan.Runtime;
 using FendaVia.Renrivan.TimeSeries;
-using FendaVia.Renrivan.Versioning;
 using System.ComponentModel.DataAnnotations;
 
 namespace FendaVia.Renrivan.Connectors.Opc;

@@ -1,5 +1,3 @@
-using FendaVia.Renrivan.Versioning;
-
 namespace FendaVia.Renrivan.Connectors.Opc.UA;
 
 public class OpcUaConstants

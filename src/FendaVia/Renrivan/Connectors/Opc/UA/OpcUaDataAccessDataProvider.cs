@@ -17,7 +17,7 @@ namespace FendaVia.Renrivan.Connectors.Opc.UA;
 /// Reads current values of configured OPC UA tags and turns each into one timestamped sample per
 /// time series.
 /// </summary>
-[DataContract(Namespace = OpcUaModel.Namespace)]
+[DataContract(Namespace = OpcUaConstants.OpcUaXmlNamespace)]
 [LocalizableDisplayName(typeof(OpcUaResources), nameof(OpcUaResources.OpcUaDataAccessDataProvider))]
 public class OpcUaDataAccessDataProvider : OpcUaDataProviderBase
 {

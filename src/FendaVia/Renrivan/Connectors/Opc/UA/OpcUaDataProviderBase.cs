@@ -8,7 +8,7 @@ namespace FendaVia.Renrivan.Connectors.Opc.UA;
 /// <summary>
 /// Serializable base for OPC UA providers; the endpoint URL is persisted with the configuration.
 /// </summary>
-[DataContract(Namespace = OpcUaModel.Namespace)]
+[DataContract(Namespace = OpcUaConstants.OpcUaXmlNamespace)]
 public abstract class OpcUaDataProviderBase
 {
     [DataMember]

@@ -93,7 +93,7 @@ namespace FendaVia.Renrivan.Connectors.Opc.UA {
         }
         
         /// <summary>
-        ///   Recherche une chaîne localisée semblable à Basic256Sha256.
+        ///   Recherche une chaîne localisée semblable à Basic256.
         /// </summary>
         internal static string Basic256 {
             get {
