@@ -90,7 +90,6 @@ namespace Opc.Ua
 
     public enum ApplicationType
     {
-        Server = 0,
         Client = 1,
     }
 
@@ -179,15 +178,12 @@ namespace Opc.Ua
 
     public class CertificateValidationEventArgs : EventArgs
     {
-        public CertificateValidationEventArgs(ServiceResult error, X509Certificate2 certificate)
+        public CertificateValidationEventArgs(ServiceResult error)
         {
             this.Error = error;
-            this.Certificate = certificate;
         }
 
         public ServiceResult Error { get; }
-
-        public X509Certificate2 Certificate { get; }
 
         public bool Accept { get; set; }
     }
@@ -214,7 +210,7 @@ namespace Opc.Ua
                 return;
             }
 
-            var e = new CertificateValidationEventArgs(new ServiceResult(StatusCodes.BadCertificateUntrusted), certificate);
+            var e = new CertificateValidationEventArgs(new ServiceResult(StatusCodes.BadCertificateUntrusted));
             this.CertificateValidation?.Invoke(this, e);
             if (e.Accept)
             {

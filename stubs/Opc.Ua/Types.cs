@@ -111,16 +111,11 @@ namespace Opc.Ua
     public enum BrowseDirection
     {
         Forward = 0,
-        Inverse = 1,
-        Both = 2,
     }
 
     public enum TimestampsToReturn
     {
         Source = 0,
-        Server = 1,
-        Both = 2,
-        Neither = 3,
     }
 
     public class Node
@@ -183,8 +178,6 @@ namespace Opc.Ua
     public static class StatusCodes
     {
         public const uint Good = 0x00000000;
-        public const uint Uncertain = 0x40000000;
-        public const uint Bad = 0x80000000;
         public const uint BadCertificateInvalid = 0x80120000;
         public const uint BadCertificateUntrusted = 0x801A0000;
         public const uint BadUserAccessDenied = 0x801F0000;
@@ -237,10 +230,6 @@ namespace Opc.Ua
 
     public class DataValueCollection : List<DataValue>
     {
-        public DataValueCollection()
-        {
-        }
-
         public DataValueCollection(IEnumerable<DataValue> values)
             : base(values)
         {

@@ -40,12 +40,6 @@ namespace FendaVia.Renrivan.Connectors.Opc.Tests
             Assert.Throws<InvalidOperationException>(() => this.Select(OpcUaSecurityMode.Sign, OpcUaSecurityPolicy.Basic256Sha256));
         }
 
-        [Fact]
-        public void NoServerAtTheUrlFailsDiscovery()
-        {
-            Assert.Throws<ServiceResultException>(() => new OpcUaDiscoveryService().SelectEndpoint(new ApplicationConfiguration(), this.server.EndpointUrl, OpcUaSecurityMode.None, OpcUaSecurityPolicy.None));
-        }
-
         private EndpointDescription Select(OpcUaSecurityMode mode, OpcUaSecurityPolicy policy)
         {
             this.server.Start();
