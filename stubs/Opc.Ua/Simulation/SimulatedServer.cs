@@ -107,17 +107,17 @@ namespace Opc.Ua.Simulation
 
         internal IEnumerable<ReferenceDescription> Browse(NodeId nodeId, NodeClass nodeClassMask)
         {
-            var children = nodeId.Equals(ObjectIds.ObjectsFolder) ? this.Objects : this.GetNode(nodeId).Children ?? new List<SimulatedNode>();
+            var children = nodeId.Equals(ObjectIds.ObjectsFolder) ? this.Objects : this.GetNode(nodeId).ChildNodes;
             return children
                 .Where(c => nodeClassMask == NodeClass.Unspecified || (nodeClassMask & c.NodeClass) != 0)
-                .Select(c => new ReferenceDescription { NodeId = new ExpandedNodeId(new NodeId(c.NodeId)), BrowseName = new QualifiedName(c.BrowseName), DisplayName = new LocalizedText(c.DisplayName ?? c.BrowseName), NodeClass = c.NodeClass })
+                .Select(c => new ReferenceDescription { NodeId = new ExpandedNodeId(new NodeId(c.NodeId)), BrowseName = new QualifiedName(c.BrowseName), DisplayName = c.Display, NodeClass = c.NodeClass })
                 .ToList();
         }
 
         internal Node FindNode(NodeId nodeId)
         {
             return this.nodes.TryGetValue(nodeId, out var node)
-                ? new Node { NodeId = nodeId, NodeClass = node.NodeClass, BrowseName = new QualifiedName(node.BrowseName), DisplayName = new LocalizedText(node.DisplayName ?? node.BrowseName) }
+                ? new Node { NodeId = nodeId, NodeClass = node.NodeClass, BrowseName = new QualifiedName(node.BrowseName), DisplayName = node.Display }
                 : null;
         }
 
@@ -161,7 +161,7 @@ namespace Opc.Ua.Simulation
             foreach (var child in children)
             {
                 this.nodes.Add(new NodeId(child.NodeId), child);
-                this.AddNodes(child.Children ?? new List<SimulatedNode>());
+                this.AddNodes(child.ChildNodes);
             }
         }
     }
@@ -210,6 +210,10 @@ namespace Opc.Ua.Simulation
         public List<SimulatedSample> History { get; set; } = new List<SimulatedSample>();
 
         internal NodeClass NodeClass => this.Children is null ? NodeClass.Variable : NodeClass.Object;
+
+        internal IEnumerable<SimulatedNode> ChildNodes => this.Children ?? Enumerable.Empty<SimulatedNode>();
+
+        internal LocalizedText Display => new LocalizedText(this.DisplayName ?? this.BrowseName);
     }
 
     public class SimulatedSample

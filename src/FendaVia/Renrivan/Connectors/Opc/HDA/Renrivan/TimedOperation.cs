@@ -39,7 +39,7 @@ namespace FendaVia.Renrivan.Connectors.Opc.HDA.Renrivan
             this.exceededOperationMessage = (string)messages[2];
             this.propertyValues = (object[])messages[3] ?? Array.Empty<object>();
 
-            this.Log(this.level, (string)messages[0], this.identifier, this.description);
+            this.Log(this.level, (string)messages[0]);
             this.stopwatch = Stopwatch.StartNew();
         }
 
@@ -49,18 +49,19 @@ namespace FendaVia.Renrivan.Connectors.Opc.HDA.Renrivan
             var elapsed = this.stopwatch.Elapsed;
             if (this.warnIfExceeds.HasValue && elapsed > this.warnIfExceeds.Value)
             {
-                this.Log(this.levelExceeds, this.exceededOperationMessage, this.identifier, this.description, this.warnIfExceeds.Value, elapsed, elapsed.TotalMilliseconds);
+                this.Log(this.levelExceeds, this.exceededOperationMessage, this.warnIfExceeds.Value, elapsed, elapsed.TotalMilliseconds);
             }
             else
             {
-                this.Log(this.level, this.completedMessage, this.identifier, this.description, elapsed, elapsed.TotalMilliseconds);
+                this.Log(this.level, this.completedMessage, elapsed, elapsed.TotalMilliseconds);
             }
         }
 
         private void Log(LogLevel logLevel, string template, params object[] values)
         {
-            // The extra property values follow the template's own values.
-            this.logger.Log(logLevel, template, values.Concat(this.propertyValues).ToArray());
+            // Every template starts with the identifier and the description; the extra property values follow
+            // the template's own values.
+            this.logger.Log(logLevel, template, new[] { this.identifier, this.description }.Concat(values).Concat(this.propertyValues).ToArray());
         }
     }
 }
