@@ -135,6 +135,7 @@ namespace AcquisitionService
                                 WriteRecord(stream, 0x06, this.Answer(ReadBytes(stream, ReadSize(stream))));
                                 break;
                             case 0x07: // end
+                                this.log.WriteLine("Channel closed");
                                 stream.WriteByte(0x07);
                                 break;
                             default:

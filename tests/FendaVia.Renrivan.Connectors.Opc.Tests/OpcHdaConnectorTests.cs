@@ -1,6 +1,7 @@
 namespace FendaVia.Renrivan.Connectors.Opc.Tests
 {
     using System.Net;
+    using System.Net.Sockets;
 
     using AcquisitionService;
 
@@ -40,6 +41,7 @@ namespace FendaVia.Renrivan.Connectors.Opc.Tests
             Assert.Equal(new[] { true, true, false }, flow.Samples.Select(s => s.IsValid));
             var pressure = result.Single(r => r != flow);
             Assert.Equal(new[] { true, false, true }, pressure.Samples.Select(s => s.IsValid));
+            Assert.Contains("Channel closed", this.serviceLog.ToString());
         }
 
         [Fact]
@@ -71,6 +73,28 @@ namespace FendaVia.Renrivan.Connectors.Opc.Tests
 
             Assert.Empty(this.platform.Acquire(connector, Platform.Source(Tag(connector, "Plant.Flow"), Start, End)));
             Assert.Equal(3, this.serviceLog.ToString().Split("IAcquisitionService/FetchData\n").Length - 1);
+        }
+
+        [Fact]
+        public void AFailedOpenIsRetriedMaxAttemptTimes()
+        {
+            var refusing = new TcpListener(IPAddress.Loopback, 0);
+            refusing.Start();
+            var opens = 0;
+            _ = Task.Run(async () =>
+            {
+                while (true)
+                {
+                    using var client = await refusing.AcceptTcpClientAsync();
+                    Interlocked.Increment(ref opens);
+                }
+            });
+            var connector = this.CreateConnector(treatBadQualityTagsAsInvalid: true, ((IPEndPoint)refusing.LocalEndpoint).Port);
+            ((OpcHdaRenrivanServiceDataProvider)connector.DataProvider).MaxAttempt = 2;
+
+            Assert.Empty(this.platform.Acquire(connector, Platform.Source(Tag(connector, "Plant.Flow"), Start, End)));
+            refusing.Stop();
+            Assert.Equal(3, opens);
         }
 
         private static OpcHdaConnectorSource Tag(OpcHdaConnector connector, string tag) => new OpcHdaConnectorSource { Tag = tag, DataConnector = connector };

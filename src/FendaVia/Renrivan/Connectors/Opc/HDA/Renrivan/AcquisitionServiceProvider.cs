@@ -69,9 +69,9 @@ namespace FendaVia.Renrivan.Connectors.Opc.HDA.Renrivan
                 }
             }
 
-            // Blocks until the channel opens, so open errors and timeouts come out of this method
-            // wrapped in an AggregateException.
-            channel.OpenAsync().Wait();
+            // Blocks until the channel opens; open errors and timeouts come out of this method
+            // unwrapped, so the caller's retry policy sees the communication exception itself.
+            channel.OpenAsync().GetAwaiter().GetResult();
 
             return channel;
         }

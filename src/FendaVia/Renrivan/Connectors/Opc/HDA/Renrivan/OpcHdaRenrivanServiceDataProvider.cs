@@ -65,7 +65,7 @@ namespace FendaVia.Renrivan.Connectors.Opc.HDA.Renrivan
         [DataMember]
         [ConfigurationPersistable]
         [LocalizableDisplayName(typeof(OpcHdaResources), nameof(OpcHdaResources.OpcHdaRenrivanServiceDataProviderServicePort))]
-        [Range(0, 65536)]
+        [Range(0, 65535)]
         public int ServicePort { get; set; }
 
         [DataMember]
@@ -91,9 +91,19 @@ namespace FendaVia.Renrivan.Connectors.Opc.HDA.Renrivan
             Action action = () =>
                 {
                     // A new channel is created and opened on every attempt, so a retry never
-                    // reuses the channel that just failed.
+                    // reuses the channel that just failed; it is closed after the fetch, or
+                    // aborted when the fetch fails.
                     var service = this.CreateChannel(criteria);
-                    response = service.FetchData(request);
+                    try
+                    {
+                        response = service.FetchData(request);
+                        (service as ICommunicationObject)?.Close();
+                    }
+                    catch
+                    {
+                        (service as ICommunicationObject)?.Abort();
+                        throw;
+                    }
                 };
 
             // Once retries are used up, the exception is only logged. The response stays null, so
