@@ -182,6 +182,7 @@ namespace Opc.Ua
         public const uint BadCertificateUntrusted = 0x801A0000;
         public const uint BadUserAccessDenied = 0x801F0000;
         public const uint BadNodeIdUnknown = 0x80340000;
+        public const uint BadContinuationPointInvalid = 0x804A0000;
         public const uint BadAttributeIdInvalid = 0x80350000;
         public const uint BadSecurityPolicyRejected = 0x80550000;
         public const uint BadConfigurationError = 0x80890000;
@@ -260,6 +261,8 @@ namespace Opc.Ua
     public class HistoryReadValueId
     {
         public NodeId NodeId { get; set; }
+
+        public byte[] ContinuationPoint { get; set; }
     }
 
     public class HistoryReadValueIdCollection : List<HistoryReadValueId>
@@ -280,6 +283,8 @@ namespace Opc.Ua
         public StatusCode StatusCode { get; set; }
 
         public ExtensionObject HistoryData { get; set; }
+
+        public byte[] ContinuationPoint { get; set; }
     }
 
     public class HistoryReadResultCollection : List<HistoryReadResult>

@@ -42,6 +42,18 @@ namespace FendaVia.Renrivan.Connectors.Opc.Tests
         }
 
         [Fact]
+        public void HistoryIsReadOnFromTheContinuationPoints()
+        {
+            this.server.MaxValuesPerHistoryRead = 1;
+            var platform = this.CreatePlatform();
+            var connector = new OpcUaConnector { DataProvider = this.History() };
+
+            var result = platform.Acquire(connector, Source(new OpcUaConnectorDisplayNameSource(), connector, "Flow"));
+
+            Assert.Equal(new[] { 12.5, 12.75 }, result.Single().Samples.Select(s => s.Value));
+        }
+
+        [Fact]
         public void RealTimeReturnsOneCurrentSamplePerSeries()
         {
             var platform = this.CreatePlatform(realTimeFeature: true);
@@ -140,6 +152,31 @@ namespace FendaVia.Renrivan.Connectors.Opc.Tests
 
             Assert.Empty(platform.Acquire(connector, Source(new OpcUaConnectorDisplayNameSource(), connector, "Flow")));
             Assert.NotEqual(0, platform.Count(LogLevel.Critical, "opc ua session"));
+        }
+
+        [Fact]
+        public void ASessionIsNotReusedForOtherCredentials()
+        {
+            var platform = this.CreatePlatform();
+            var anonymous = new OpcUaConnector { DataProvider = this.History() };
+            var provider = this.History();
+            (provider.Login, provider.Password) = ("operator", "wrong");
+            var wrongPassword = new OpcUaConnector { DataProvider = provider };
+
+            Assert.Empty(platform.Acquire(wrongPassword, Source(new OpcUaConnectorDisplayNameSource(), wrongPassword, "Flow")));
+            Assert.Single(platform.Acquire(anonymous, Source(new OpcUaConnectorDisplayNameSource(), anonymous, "Flow")));
+
+            Assert.Empty(platform.Acquire(wrongPassword, Source(new OpcUaConnectorDisplayNameSource(), wrongPassword, "Flow")));
+        }
+
+        [Fact]
+        public void TheNullSessionIsNotConnectedAndIgnoresCalls()
+        {
+            var session = OpcUaSession.NullSession;
+
+            Assert.False(session.Connected);
+            Assert.False(session.GetNodeIdFromTag("Flow").IsDefined);
+            session.Close();
         }
 
         [Fact]

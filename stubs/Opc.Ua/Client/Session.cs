@@ -1,11 +1,14 @@
 // Stand-in for the OPC UA client stack (Opc.Ua.Client): a session with a server, here the simulated one.
 namespace Opc.Ua.Client
 {
+    using System.Collections.Concurrent;
+
     using Opc.Ua.Simulation;
 
     public class Session
     {
         private readonly SimulatedServer server;
+        private readonly ConcurrentDictionary<Guid, object> continuations = new ConcurrentDictionary<Guid, object>();
         private bool closed;
 
         private Session(SimulatedServer server)
@@ -48,17 +51,33 @@ namespace Opc.Ua.Client
             return Task.FromResult(session);
         }
 
+        /// <summary>
+        /// Browses the children of the node, at most the server's references per browse, with a continuation
+        /// point for the rest.
+        /// </summary>
         public ResponseHeader Browse(RequestHeader requestHeader, ViewDescription view, NodeId nodeToBrowse, uint maxResultsToReturn, BrowseDirection browseDirection, NodeId referenceTypeId, bool includeSubtypes, uint nodeClassMask, out byte[] continuationPoint, out ReferenceDescriptionCollection references)
         {
             this.CheckConnected();
-            continuationPoint = null;
             references = new ReferenceDescriptionCollection();
-            references.AddRange(this.server.Browse(nodeToBrowse, (NodeClass)nodeClassMask));
+            references.AddRange(this.TakePart(this.server.Browse(nodeToBrowse, (NodeClass)nodeClassMask).ToList(), this.server.MaxReferencesPerBrowse, out continuationPoint));
             return new ResponseHeader { ServiceResult = StatusCodes.Good };
         }
 
         /// <summary>
-        /// Reads the raw history of each node between the start (included) and the end (excluded) of the details.
+        /// Returns the next part of the references left behind the continuation point.
+        /// </summary>
+        public ResponseHeader BrowseNext(RequestHeader requestHeader, bool releaseContinuationPoint, byte[] continuationPoint, out byte[] revisedContinuationPoint, out ReferenceDescriptionCollection references)
+        {
+            this.CheckConnected();
+            references = new ReferenceDescriptionCollection();
+            references.AddRange(this.TakePart(this.Resume<ReferenceDescription>(continuationPoint), this.server.MaxReferencesPerBrowse, out revisedContinuationPoint));
+            return new ResponseHeader { ServiceResult = StatusCodes.Good };
+        }
+
+        /// <summary>
+        /// Reads the raw history of each node between the start (included) and the end (excluded) of the details,
+        /// or from its continuation point: at most the server's values per read, with a continuation point for
+        /// the rest.
         /// </summary>
         public ResponseHeader HistoryRead(RequestHeader requestHeader, ExtensionObject historyReadDetails, TimestampsToReturn timestampsToReturn, bool releaseContinuationPoints, HistoryReadValueIdCollection nodesToRead, out HistoryReadResultCollection results, out DiagnosticInfoCollection diagnosticInfos)
         {
@@ -67,10 +86,15 @@ namespace Opc.Ua.Client
             results = new HistoryReadResultCollection();
             foreach (var nodeToRead in nodesToRead)
             {
-                var values = this.server.ReadHistory(nodeToRead.NodeId, details.StartTime, details.EndTime);
-                results.Add(values is null
-                    ? new HistoryReadResult { StatusCode = StatusCodes.BadNodeIdUnknown }
-                    : new HistoryReadResult { StatusCode = StatusCodes.Good, HistoryData = new ExtensionObject(new HistoryData { DataValues = new DataValueCollection(values) }) });
+                var values = nodeToRead.ContinuationPoint is null ? this.server.ReadHistory(nodeToRead.NodeId, details.StartTime, details.EndTime)?.ToList() : this.Resume<DataValue>(nodeToRead.ContinuationPoint);
+                if (values is null)
+                {
+                    results.Add(new HistoryReadResult { StatusCode = StatusCodes.BadNodeIdUnknown });
+                    continue;
+                }
+
+                var part = new DataValueCollection(this.TakePart(values, this.server.MaxValuesPerHistoryRead, out var continuationPoint));
+                results.Add(new HistoryReadResult { StatusCode = StatusCodes.Good, HistoryData = new ExtensionObject(new HistoryData { DataValues = part }), ContinuationPoint = continuationPoint });
             }
 
             diagnosticInfos = new DiagnosticInfoCollection();
@@ -100,6 +124,28 @@ namespace Opc.Ua.Client
         {
             this.closed = true;
             this.server.CloseSession(this);
+        }
+
+        /// <summary>
+        /// Keeps the first items, at most max of them when max is positive, and hands out a continuation point for
+        /// the rest, which the session keeps until it is resumed.
+        /// </summary>
+        private List<T> TakePart<T>(List<T> items, int max, out byte[] continuationPoint)
+        {
+            continuationPoint = null;
+            if (max <= 0 || items.Count <= max)
+            {
+                return items;
+            }
+
+            continuationPoint = Guid.NewGuid().ToByteArray();
+            this.continuations[new Guid(continuationPoint)] = items.Skip(max).ToList();
+            return items.Take(max).ToList();
+        }
+
+        private List<T> Resume<T>(byte[] continuationPoint)
+        {
+            return this.continuations.TryRemove(new Guid(continuationPoint), out var rest) ? (List<T>)rest : throw new ServiceResultException(StatusCodes.BadContinuationPointInvalid, "Unknown continuation point.");
         }
 
         private void CheckConnected()

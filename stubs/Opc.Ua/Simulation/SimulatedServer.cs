@@ -25,6 +25,16 @@ namespace Opc.Ua.Simulation
         public List<SimulatedUser> Users { get; set; } = new List<SimulatedUser>();
 
         /// <summary>
+        /// Gets or sets how many references one browse returns at most, 0 for no limit.
+        /// </summary>
+        public int MaxReferencesPerBrowse { get; set; }
+
+        /// <summary>
+        /// Gets or sets how many values of a node one history read returns at most, 0 for no limit.
+        /// </summary>
+        public int MaxValuesPerHistoryRead { get; set; }
+
+        /// <summary>
         /// Gets or sets the nodes of the Objects folder.
         /// </summary>
         public List<SimulatedNode> Objects { get; set; } = new List<SimulatedNode>();

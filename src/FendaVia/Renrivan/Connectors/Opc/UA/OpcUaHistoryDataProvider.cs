@@ -197,6 +197,16 @@ public class OpcUaHistoryDataProvider : OpcUaDataProviderBase
                     if (StatusCode.IsGood(data.StatusCode))
                     {
                         HistoryData values = data.HistoryData.Body as HistoryData;
+                        // A server that limits the values per response returns a continuation
+                        // point; the node is read on from it until none is left.
+                        while (data.ContinuationPoint is { Length: > 0 })
+                        {
+                            valueIdCollection[i].ContinuationPoint = data.ContinuationPoint;
+                            session.HistoryRead(readRawDetails, new HistoryReadValueIdCollection(new[] { valueIdCollection[i] }), TimestampsToReturn.Source, out HistoryReadResultCollection next);
+                            data = next[0];
+                            values!.DataValues.AddRange(((HistoryData)data.HistoryData.Body).DataValues);
+                        }
+
                         List<DataConnectorAcquiredDataSample<double>> dataSamples = new List<DataConnectorAcquiredDataSample<double>>();
                         foreach (DataValue value in values!.DataValues)
                         {

@@ -16,7 +16,7 @@ namespace FendaVia.Renrivan.Connectors.Opc.UA;
 internal class OpcUaSession : IOpcUaSession
 {
     private readonly IOpcUaSessionBrowser opcUaSessionBrowser;
-    private readonly ILogger logger;
+    private readonly ILogger logger = Microsoft.Extensions.Logging.Abstractions.NullLogger.Instance;
     private readonly string[] ignoredNodes;
 
     /// <summary>
@@ -43,8 +43,8 @@ internal class OpcUaSession : IOpcUaSession
     }
 
     /// <summary>
-    /// Each access returns a new instance marked IsNull; its other fields stay unset, so only the
-    /// IsNull checks guard it.
+    /// Each access returns a new instance marked IsNull; it has no session and logs nowhere, so
+    /// only the IsNull checks guard it.
     /// </summary>
     public static IOpcUaSession NullSession => new OpcUaSession(true);
 
@@ -52,9 +52,9 @@ internal class OpcUaSession : IOpcUaSession
 
     /// <summary>
     /// Also requires a browse of the Objects folder to succeed, so a stale but still connected
-    /// session reports false.
+    /// session reports false; with no session yet, as for the null session, it is false.
     /// </summary>
-    public bool Connected => session.Connected && HealthCheck();
+    public bool Connected => session is not null && session.Connected && HealthCheck();
 
     public async Task InitializeAsync(ApplicationConfiguration applicationConfiguration, EndpointDescription selectedEndpoint, IUserIdentity userIdentity, uint sessionTimeout)
     {

@@ -7,9 +7,9 @@ namespace FendaVia.Renrivan.Connectors.Opc.UA
     {
         public ReferenceDescriptionCollection BrowseForwardHierarchicalReferences(Session session, NodeId nodeToBrowse)
         {
-            byte[] _;
-            // Passes null view and zero max references so the server applies no limit; the
-            // continuation point is discarded, so only the first batch of references is returned.
+            byte[] continuationPoint;
+            // Passes null view and zero max references so the client asks for no limit; a server
+            // that still limits them returns a continuation point, followed to the last batch.
             session.Browse(
                 null,
                 null,
@@ -20,8 +20,14 @@ namespace FendaVia.Renrivan.Connectors.Opc.UA
                 true,
                 (uint)(
                     NodeClass.Object | NodeClass.Variable),
-                out _,
+                out continuationPoint,
                 out var references);
+            while (continuationPoint is { Length: > 0 })
+            {
+                session.BrowseNext(null, false, continuationPoint, out continuationPoint, out var nextReferences);
+                references.AddRange(nextReferences);
+            }
+
             return references;
         }
     }

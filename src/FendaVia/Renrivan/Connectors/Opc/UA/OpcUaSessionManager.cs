@@ -12,13 +12,13 @@ namespace FendaVia.Renrivan.Connectors.Opc.UA
     using Microsoft.Extensions.Options;
 
     /// <summary>
-    /// Keeps one session per endpoint URL, replacing it when disconnected; failures are logged and
-    /// turn into the null session rather than an exception.
+    /// Keeps one session per endpoint URL, security mode, policy and credentials, replacing it when
+    /// disconnected; failures are logged and turn into the null session rather than an exception.
     /// </summary>
     internal class OpcUaSessionManager : IOpcUaSessionManager
     {
         private readonly OpcUaSettings opcUaSettings;
-        private readonly ConcurrentDictionary<string, IOpcUaSession> currentSessions = new ();
+        private readonly ConcurrentDictionary<(string EndpointUrl, OpcUaSecurityMode SecurityMode, OpcUaSecurityPolicy SecurityPolicy, string Login, string Password), IOpcUaSession> currentSessions = new ();
         private readonly IOpcUaSessionBrowser opcUaSessionBrowser;
         private readonly IOpcUaDiscoveryService opcUaDiscoveryService;
         private readonly ILogger<OpcUaSessionManager> logger;
@@ -35,25 +35,36 @@ namespace FendaVia.Renrivan.Connectors.Opc.UA
         {
             try
             {
-                // The cache key is the endpoint URL alone, so a later call with other security
-                // settings or credentials reuses the session built with the first ones.
-                this.currentSessions.TryGetValue(endpointUrl, out var session);
+                // A session is reused only for the same security settings and credentials.
+                var key = (endpointUrl, securityMode, securityPolicy, login, password);
+                this.currentSessions.TryGetValue(key, out var session);
 
                 if (session == null)
                 {
                     session = await CreateSession(endpointUrl, securityMode, securityPolicy, login, password);
-                    // TryAdd loses against a concurrent caller for the same URL; the session built
-                    // here is still returned but is not the cached one.
-                    this.currentSessions.TryAdd(endpointUrl, session);
+                    // A concurrent caller for the same key may have cached its session first: that
+                    // one is used and the session built here is closed.
+                    if (!this.currentSessions.TryAdd(key, session))
+                    {
+                        session.Close();
+                        session = this.currentSessions[key];
+                    }
                 }
 
                 // A cached session that dropped is closed before being replaced so its resources
-                // are released, then the new one overwrites the entry.
+                // are released; the new one replaces the entry unless a concurrent caller replaced
+                // it first, in which case that one is used and the new one closed.
                 if (!session.Connected)
                 {
                     session.Close();
-                    session = await CreateSession(endpointUrl, securityMode, securityPolicy, login, password);
-                    this.currentSessions[endpointUrl] = session;
+                    var replacement = await CreateSession(endpointUrl, securityMode, securityPolicy, login, password);
+                    if (!this.currentSessions.TryUpdate(key, replacement, session))
+                    {
+                        replacement.Close();
+                        replacement = this.currentSessions[key];
+                    }
+
+                    session = replacement;
                 }
 
                 return session;
