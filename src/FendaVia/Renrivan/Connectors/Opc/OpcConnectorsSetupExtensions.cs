@@ -56,7 +56,7 @@ public static class OpcConnectorsSetupExtensions
 
         // The live-access provider is registered only when this feature is enabled, and only in
         // this overload; without it, only the history provider is available.
-        if (context.Configuration.IsFeatureEnabled("OpcUaSupportRealTimeAcquisition"))
+        if (context.Configuration.IsFeatureEnabled(OpcUaSupportRealTimeAcquisitionFeature.Name))
         {
             context.RegisterObject<OpcUaDataAccessDataProvider>();
         }

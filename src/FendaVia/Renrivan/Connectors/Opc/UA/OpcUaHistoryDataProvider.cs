@@ -17,40 +17,40 @@ namespace FendaVia.Renrivan.Connectors.Opc.UA;
 /// Reads raw history for configured OPC UA sources in batches, remembering series whose tags cannot
 /// be found so later calls skip them.
 /// </summary>
-[DataContract(Namespace = "http://schemas.fendavia.com/renrivan/connectors/opcua/1.0.0")]
-[LocalizableDisplayName(typeof(OpcUaResources), "OpcUaHistoryDataProvider")]
+[DataContract(Namespace = OpcUaConstants.OpcUaXmlNamespace)]
+[LocalizableDisplayName(typeof(OpcUaResources), nameof(OpcUaResources.OpcUaHistoryDataProvider))]
 public class OpcUaHistoryDataProvider : OpcUaDataProviderBase
 {
     [DataMember]
     [ConfigurationPersistable]
-    [LocalizableDisplayName(typeof(OpcUaResources), "SecurityPolicy")]
+    [LocalizableDisplayName(typeof(OpcUaResources), nameof(OpcUaResources.SecurityPolicy))]
     [Required]
     public OpcUaSecurityPolicy SecurityPolicy { get; set; }
 
     [DataMember]
     [ConfigurationPersistable]
-    [LocalizableDisplayName(typeof(OpcUaResources), "SecurityMode")]
+    [LocalizableDisplayName(typeof(OpcUaResources), nameof(OpcUaResources.SecurityMode))]
     [Required]
     public OpcUaSecurityMode SecurityMode { get; set; }
 
     [DataMember]
     [ConfigurationPersistable]
-    [LocalizableDisplayName(typeof(OpcUaResources), "Login")]
+    [LocalizableDisplayName(typeof(OpcUaResources), nameof(OpcUaResources.Login))]
     public string? Login { get; set; }
 
     [DataMember]
     [ConfigurationPersistable]
-    [LocalizableDisplayName(typeof(OpcUaResources), "Password")]
+    [LocalizableDisplayName(typeof(OpcUaResources), nameof(OpcUaResources.Password))]
     public string? Password { get; set; }
 
     [DataMember]
     [ConfigurationPersistable]
-    [LocalizableDisplayName(typeof(OpcUaResources), "MaximumNumberOfTimeSeriesInRequest")]
+    [LocalizableDisplayName(typeof(OpcUaResources), nameof(OpcUaResources.MaximumNumberOfTimeSeriesInRequest))]
     public int MaximumNumberOfTimeSeriesInRequest { get; set; }
 
     [DataMember]
     [ConfigurationPersistable]
-    [LocalizableDisplayName(typeof(OpcUaResources), "AcquireOnlyGoodStatusData")]
+    [LocalizableDisplayName(typeof(OpcUaResources), nameof(OpcUaResources.AcquireOnlyGoodStatusData))]
     public bool AcquireOnlyGoodStatusData { get; set; } = true;
 
     private readonly HashSet<Guid> ignoredTimeSeriesIds = new HashSet<Guid>();

@@ -6,7 +6,7 @@ namespace FendaVia.Renrivan.Connectors.Opc.UA
     /// The enum is a data contract, so members go on the wire by name: renaming one breaks clients
     /// and stored values, while adding one at the end is the change least likely to break them.
     /// </summary>
-    [DataContract( Namespace = "http://schemas.fendavia.com/renrivan/connectors/opcua/1.0.0" )]
+    [DataContract( Namespace = OpcUaConstants.OpcUaXmlNamespace )]
     [LocalizableDisplayName( typeof( OpcUaResources ), nameof( OpcUaResources.OpcUaSecurityMode ) )]
     public enum OpcUaSecurityMode
     {
@@ -43,7 +43,7 @@ namespace FendaVia.Renrivan.Connectors.Opc.UA
     /// Same contract namespace as the security mode, so both enums must change together with the
     /// clients that serialize them.
     /// </summary>
-    [DataContract( Namespace = "http://schemas.fendavia.com/renrivan/connectors/opcua/1.0.0" )]
+    [DataContract( Namespace = OpcUaConstants.OpcUaXmlNamespace )]
     [LocalizableDisplayName( typeof( OpcUaResources ), nameof( OpcUaResources.OpcUaSecurityPolicy ) )]
     public enum OpcUaSecurityPolicy
     {
