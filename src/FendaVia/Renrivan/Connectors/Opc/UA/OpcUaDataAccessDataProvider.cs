@@ -9,8 +9,6 @@ using FendaVia.Renrivan.TimeSeries;
 using System.ComponentModel.DataAnnotations;
 using System.Runtime.Serialization;
 
-using LoggerExtensions = Microsoft.Extensions.Logging.LoggerExtensions;
-
 namespace FendaVia.Renrivan.Connectors.Opc.UA;
 
 /// <summary>
@@ -128,20 +126,20 @@ public class OpcUaDataAccessDataProvider : OpcUaDataProviderBase
     {
         var sources = timeSeriesAcquisitionContexts.Select(ts => ts.Source).Cast<OpcUaConnectorSourceBase>();
 
-        LoggerExtensions.LogInformation(logger, "Start Acquiring data of timeSeries with tags [{TimeSeriesTags}]", GetAllTimeSeriesTags(sources));
+        logger.LogInformation("Start Acquiring data of timeSeries with tags [{TimeSeriesTags}]", GetAllTimeSeriesTags(sources));
 
         // The returned node ids and the out list are built in step, so index i in one matches
         // index i in the other.
         var nodeIdCollection = this.CreateNodeIdCollection(timeSeriesAcquisitionContexts, session, out var sourceOfTimeSeriesWithValidTags, logger);
         if (!nodeIdCollection.Any())
         {
-            LoggerExtensions.LogInformation(logger, "No acquisition will be done for Timeseries with tags [{TimeSeriesTags}]", GetAllTimeSeriesTags(sources));
+            logger.LogInformation("No acquisition will be done for Timeseries with tags [{TimeSeriesTags}]", GetAllTimeSeriesTags(sources));
             return Enumerable.Empty<DataConnectorAcquiredDataSamples<double>>();
         }
 
         var results = this.AcquireData(session, nodeIdCollection, sourceOfTimeSeriesWithValidTags, logger);
 
-        LoggerExtensions.LogInformation(logger, "End Acquiring data on {TimeSeriesCount} timeSeries", timeSeriesAcquisitionContexts.Count);
+        logger.LogInformation("End Acquiring data on {TimeSeriesCount} timeSeries", timeSeriesAcquisitionContexts.Count);
 
         return results;
     }
@@ -173,13 +171,13 @@ public class OpcUaDataAccessDataProvider : OpcUaDataProviderBase
         // the requested node ids.
         for (var i = 0; i < results.Count; i++)
         {
-            var acquisitionContext = sourceOfTimeSeriesWithValidTags[i];
+            var timeSeriesContext = sourceOfTimeSeriesWithValidTags[i];
             var value = values[i];
             var result = results[i];
 
             if (!StatusCode.IsGood(result.StatusCode))
             {
-                logger.LogError("Error while acquiring data for timeseries {TimeSeriesId}: {Result}", acquisitionContext.TimeSeries.Id, result);
+                logger.LogError("Error while acquiring data for timeseries {TimeSeriesId}: {Result}", timeSeriesContext.TimeSeries.Id, result);
             }
 
             // A bad status is logged above, and the value is still kept when only good data is not
@@ -191,13 +189,13 @@ public class OpcUaDataAccessDataProvider : OpcUaDataProviderBase
                 {
                     // Timestamp is rounded to seconds and made unspecified to match how samples
                     // are stored.
-                    logger.LogDebug("[{TimeSeriesId}] Ignore acquiring dataSample at date {Date} with status {StatusCode}.", acquisitionContext.TimeSeries.Id, DateTime.SpecifyKind(value.SourceTimestamp.RoundToSeconds(), DateTimeKind.Unspecified), value.StatusCode);
+                    logger.LogDebug("[{TimeSeriesId}] Ignore acquiring dataSample at date {Date} with status {StatusCode}.", timeSeriesContext.TimeSeries.Id, DateTime.SpecifyKind(value.SourceTimestamp.RoundToSeconds(), DateTimeKind.Unspecified), value.StatusCode);
                     continue;
                 }
 
                 // The time series is expected to hold doubles; the null-forgiving cast assumes
                 // this.
-                var dataConnectorAcquiredDataSample = DataConnectorAcquiredDataSamples.Create((acquisitionContext.TimeSeries as TimeSeriesBase<double>)!, new[] { sample });
+                var dataConnectorAcquiredDataSample = DataConnectorAcquiredDataSamples.Create((timeSeriesContext.TimeSeries as TimeSeriesBase<double>)!, new[] { sample });
                 acquiredDataSamples.Add(dataConnectorAcquiredDataSample);
             }
         }
@@ -212,10 +210,10 @@ public class OpcUaDataAccessDataProvider : OpcUaDataProviderBase
 
         foreach (var timeseriesAcquisitionContext in timeseriesAcquisitionContexts)
         {
-            var endPoint = timeseriesAcquisitionContext.Source as OpcUaConnectorSourceBase;
+            var source = timeseriesAcquisitionContext.Source as OpcUaConnectorSourceBase;
             if (this.UseNodeIdAsTag)
             {
-                var nodeId = new NodeId(endPoint.Tag);
+                var nodeId = new NodeId(source.Tag);
                 if (session.CheckNodeId(nodeId))
                 {
                     sourceOfTimeSeriesWithValidTags.Add(timeseriesAcquisitionContext);
@@ -223,7 +221,7 @@ public class OpcUaDataAccessDataProvider : OpcUaDataProviderBase
                 }
                 else
                 {
-                    logger.LogWarning("Unable To find '{SourceTag}'", endPoint.Tag);
+                    logger.LogWarning("Unable To find '{SourceTag}'", source.Tag);
                     // Remembered so later acquisitions can skip this series until the session is
                     // closed.
                     this.ignoredTimeSeriesIds.Add(timeseriesAcquisitionContext.TimeSeries.Id);
@@ -231,12 +229,12 @@ public class OpcUaDataAccessDataProvider : OpcUaDataProviderBase
             }
             else
             {
-                var nodeTag = session.GetNodeIdFromTag(endPoint.Tag);
+                var nodeTag = session.GetNodeIdFromTag(source.Tag);
                 // An undefined lookup result means the tag name was not found in the server
                 // address space.
                 if (!nodeTag.IsDefined)
                 {
-                    logger.LogWarning("Unable To find '{SourceTag}'", endPoint.Tag);
+                    logger.LogWarning("Unable To find '{SourceTag}'", source.Tag);
                     this.ignoredTimeSeriesIds.Add(timeseriesAcquisitionContext.TimeSeries.Id);
 
                     continue;

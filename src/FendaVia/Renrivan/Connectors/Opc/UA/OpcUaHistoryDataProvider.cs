@@ -120,16 +120,16 @@ public class OpcUaHistoryDataProvider : OpcUaDataProviderBase
         string tags = GetAllTimeSeriesTags(contextTimeSeries.Select(o => (OpcUaConnectorSourceBase)o.Source));
         logger?.LogInformation("Start Acquiring data of timeSeries with tags [{OpcUaTags}]", tags);
 
-        foreach (DataConnectorAcquisitionContextTimeSeries acquisitionContext in contextTimeSeries)
+        foreach (DataConnectorAcquisitionContextTimeSeries timeSeriesContext in contextTimeSeries)
         {
-            OpcUaConnectorSourceBase source = (OpcUaConnectorSourceBase)acquisitionContext.Source;
+            OpcUaConnectorSourceBase source = (OpcUaConnectorSourceBase)timeSeriesContext.Source;
             OpcNodeId nodeId = source.GetOpcNodeId(session, logger);
             // An unresolved tag is logged and its series is added to the ignored set, so later
             // calls skip it until the session is closed.
             if (!nodeId.IsDefined)
             {
                 logger?.LogWarning("Unable to find '{SourceTag}'", source.Tag);
-                ignoredTimeSeriesIds.Add(acquisitionContext.TimeSeries.Id);
+                ignoredTimeSeriesIds.Add(timeSeriesContext.TimeSeries.Id);
                 continue;
             }
 

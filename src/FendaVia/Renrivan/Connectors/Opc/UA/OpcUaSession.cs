@@ -79,10 +79,9 @@ internal class OpcUaSession : IOpcUaSession
 
     public DataValueCollection? ReadValues(NodeIdCollection nodeIds, out IList<ServiceResult> results)
     {
-        session.ReadValues(nodeIds, out DataValueCollection? results1, out IList<ServiceResult> results2);
-        results = results2;
-        results2.ForEach(e => logger.LogInformation($"{e}"));
-        return results1;
+        session.ReadValues(nodeIds, out DataValueCollection? values, out results);
+        results.ForEach(e => logger.LogInformation($"{e}"));
+        return values;
     }
 
     public bool CheckNodeId(NodeId nodeId)
