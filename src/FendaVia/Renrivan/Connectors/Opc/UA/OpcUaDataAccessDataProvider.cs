@@ -195,8 +195,7 @@ public class OpcUaDataAccessDataProvider : OpcUaDataProviderBase
 
                 // The time series is expected to hold doubles; the null-forgiving cast assumes
                 // this.
-                var dataConnectorAcquiredDataSample = DataConnectorAcquiredDataSamples.Create((timeSeriesContext.TimeSeries as TimeSeriesBase<double>)!, new[] { sample });
-                acquiredDataSamples.Add(dataConnectorAcquiredDataSample);
+                acquiredDataSamples.Add(DataConnectorAcquiredDataSamples.Create((timeSeriesContext.TimeSeries as TimeSeriesBase<double>)!, new[] { sample }));
             }
         }
 
@@ -272,8 +271,7 @@ public class OpcUaDataAccessDataProvider : OpcUaDataProviderBase
         // For example, 250 sources with a maximum of 100 give batches of 100, 100 and 50.
         if (this.MaximumNumberOfTimeSeriesInRequest > 0 && acquisitionContext.Sources.Count > this.MaximumNumberOfTimeSeriesInRequest)
         {
-            var allChunks = acquisitionContext.Sources.Split(this.MaximumNumberOfTimeSeriesInRequest);
-            foreach (var sources in allChunks)
+            foreach (var sources in acquisitionContext.Sources.Split(this.MaximumNumberOfTimeSeriesInRequest))
             {
                 yield return new AcquisitionBatchItem(requestTime, requestTime, sources.ToArray());
             }

@@ -61,8 +61,7 @@ public class OpcUaHistoryDataProvider : OpcUaDataProviderBase
     /// </summary>
     public override async Task<DataConnectorAcquiredDataSamples<double>[]> GetDataAsync(IDataConnectorAcquisitionContext acquisitionContext, bool closeSession)
     {
-        ILoggerFactory loggerFactory = acquisitionContext.GetService<ILoggerFactory>();
-        ILogger<OpcUaHistoryDataProvider> logger = loggerFactory.CreateLogger<OpcUaHistoryDataProvider>();
+        ILogger<OpcUaHistoryDataProvider> logger = acquisitionContext.GetService<ILoggerFactory>().CreateLogger<OpcUaHistoryDataProvider>();
 
         if (closeSession)
         {
@@ -136,19 +135,13 @@ public class OpcUaHistoryDataProvider : OpcUaDataProviderBase
             // sources and historyValueIds are appended together so index i in the server result
             // maps back to sources[i]; keep them in step.
             sources.Add(source);
-            NodeId nativeId = new NodeId(nodeId.Value);
-            HistoryReadValueId valueId = new HistoryReadValueId
-            {
-                NodeId = nativeId
-            };
-            historyValueIds.Add(valueId);
+            historyValueIds.Add(new HistoryReadValueId { NodeId = new NodeId(nodeId.Value) });
         }
 
         //check if any connectors remain
         if (historyValueIds.Count == 0)
         {
-            string sourceTags = GetAllTimeSeriesTags(contextTimeSeries.Select(o => (OpcUaConnectorSourceBase)o.Source));
-            logger?.LogInformation("No acquisition will be done for Timeseries with tags [{SourceTags}]", sourceTags);
+            logger?.LogInformation("No acquisition will be done for Timeseries with tags [{SourceTags}]", tags);
             return Enumerable.Empty<DataConnectorAcquiredDataSamples<double>>();
         }
 
@@ -176,9 +169,8 @@ public class OpcUaHistoryDataProvider : OpcUaDataProviderBase
             }
             catch (ServiceResultException exception)
             {
-                string identifiers = GetAllTimeSeriesTags(sources);
                 logger?.LogCritical(exception, "The OPC UA history acquisition of time series with tags {TagSources} failed between {StartTime} and {EndTime}", 
-                    identifiers, startDate, endDate);
+                    GetAllTimeSeriesTags(sources), startDate, endDate);
                 return Enumerable.Empty<DataConnectorAcquiredDataSamples<double>>();
             }
 

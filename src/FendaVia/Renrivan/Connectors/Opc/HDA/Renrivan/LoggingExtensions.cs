@@ -28,8 +28,6 @@ namespace FendaVia.Renrivan.Connectors.Opc.HDA.Renrivan
                 identifierValue = Guid.NewGuid();
             }
 
-            // The three message templates and the extra values travel together in one array in
-            // this order; TimedOperation reads them by position.
             return new TimedOperation(
                 logger,
                 level,
@@ -37,22 +35,17 @@ namespace FendaVia.Renrivan.Connectors.Opc.HDA.Renrivan
                 identifierValue,
                 description,
                 levelExceeds,
-                new object[]
-                {
-                    beginningMessage,
-                    completedMessage,
-                    exceededOperationMessage,
-                    propertyValues,
-                });
+                beginningMessage,
+                completedMessage,
+                exceededOperationMessage,
+                propertyValues);
         }
 
         public static ILogger<TService> GetLogger<TService>(this IExecutionApplication application)
         {
             // Throws if the application has no ILoggerFactory registered, since the factory is
             // used without a null check.
-            var factory = application.GetService<ILoggerFactory>();
-            var logger = factory.CreateLogger<TService>();
-            return logger;
+            return application.GetService<ILoggerFactory>().CreateLogger<TService>();
         }
     }
 }

@@ -155,20 +155,16 @@ namespace FendaVia.Renrivan.Connectors.Opc.HDA.Renrivan
 
                 // Requests keep the order of the sources. Local or Unspecified times are converted
                 // to UTC before sending.
-                var variableRequest = new VariableRequest
+                variableRequests[i] = new VariableRequest
                 {
                     Id = opcHdaSource.Tag,
                     StartUtcDate = source.StartTime.ToUniversalTime(),
                     StopUtcDate = source.EndTime.ToUniversalTime(),
                     ShiftedPeriod = source.Source.TimeOffset
                 };
-
-                variableRequests[i] = variableRequest;
             }
 
-            var request = new FetchDataRequest { VariableRequests = variableRequests };
-
-            return request;
+            return new FetchDataRequest { VariableRequests = variableRequests };
         }
 
         private DataConnectorAcquiredDataSamples<double>[] ConvertFetchDataResponseToDataSamples(FetchDataResponse response, OpcHdaAcquisitionCriteria criteria)

@@ -26,8 +26,7 @@ namespace FendaVia.Renrivan.Connectors.Opc.HDA.Renrivan
         /// <summary>
         /// Initializes a new instance of the <see cref="TimedOperation"/> class.
         /// </summary>
-        /// <param name="messages">The beginning, completed and exceeded message templates, then the extra property values.</param>
-        public TimedOperation(ILogger logger, LogLevel level, TimeSpan? warnIfExceeds, object identifier, string description, LogLevel levelExceeds, object[] messages)
+        public TimedOperation(ILogger logger, LogLevel level, TimeSpan? warnIfExceeds, object identifier, string description, LogLevel levelExceeds, string beginningMessage, string completedMessage, string exceededOperationMessage, object[] propertyValues)
         {
             this.logger = logger;
             this.level = level;
@@ -35,11 +34,11 @@ namespace FendaVia.Renrivan.Connectors.Opc.HDA.Renrivan
             this.identifier = identifier;
             this.description = description;
             this.levelExceeds = levelExceeds;
-            this.completedMessage = (string)messages[1];
-            this.exceededOperationMessage = (string)messages[2];
-            this.propertyValues = (object[])messages[3] ?? Array.Empty<object>();
+            this.completedMessage = completedMessage;
+            this.exceededOperationMessage = exceededOperationMessage;
+            this.propertyValues = propertyValues ?? Array.Empty<object>();
 
-            this.Log(this.level, (string)messages[0]);
+            this.Log(this.level, beginningMessage);
             this.stopwatch = Stopwatch.StartNew();
         }
 
