@@ -242,7 +242,7 @@ public class OpcUaHistoryDataProvider : OpcUaDataProviderBase
         }
 
         logger?.LogInformation("End Acquiring data on {TimeSeriesCount} timeSeries", contextTimeSeries.Count);
-        logger?.LogTrace("List of acquired tags : [{TimeSeriesTags}]", GetAllTimeSeriesTags(contextTimeSeries.Select(o => (OpcUaConnectorSourceBase)o.Source)));
+        logger?.LogTrace("List of acquired tags : [{TimeSeriesTags}]", tags);
         return results;
     }
 
